@@ -1,8 +1,6 @@
 using System;
 using System.Windows.Controls;
 using System.Windows;
-using System.Windows.Markup;
-using System.Windows.Baml2006;
 
 namespace T3T3
 {
