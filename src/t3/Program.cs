@@ -7,16 +7,12 @@ namespace T3T3
     public class App : Application
     {
 
-        [System.Diagnostics.DebuggerNonUserCode()]
-        [System.CodeDom.Compiler.GeneratedCodeAttribute("PresentationBuildTasks", "4.0.0.0")]
         public void InitializeComponent()
         {
             this.StartupUri = new System.Uri(@"MainWindow.xaml", System.UriKind.Relative);
         }
 
         [System.STAThreadAttribute()]
-        [System.CodeDom.Compiler.GeneratedCodeAttribute("PresentationBuildTasks", "4.0.0.0")]
-        [System.Diagnostics.DebuggerNonUserCode()]
         public static void Main()
         {
 
